@@ -1,0 +1,80 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class ButtonPause : MonoBehaviour
+{
+	public GameObject Music;
+	[System.NonSerialized]
+	public static int GameIsPaused;
+	[System.NonSerialized]
+	public static int HoveringOverPauseButton;
+	public object oldScale;
+	public GameObject Paused;
+	public GameObject resumeIcon;
+
+	static  ButtonPause ()
+	{
+		GameIsPaused = 0;
+		HoveringOverPauseButton = 0;
+	}
+	
+	
+	public virtual void  OnMouseEnter ()
+	{
+		var playing = true;
+		if (Shoot.GameIsPlaying == playing)
+		{
+			HoveringOverPauseButton = 1;
+			oldScale = transform.localScale;
+		    transform.localScale = transform.localScale + (transform.localScale * 0.1f);
+		}
+	}
+	
+	
+	public virtual void  OnMouseExit ()
+	{
+		var playing = true;
+		if (Shoot.GameIsPlaying == playing)
+		{
+			HoveringOverPauseButton = 0;
+			transform.localScale = (Vector3) oldScale;
+		}
+	}
+	
+	
+	public virtual void  OnMouseDown ()
+	{
+		var playing = true;
+		if (Shoot.GameIsPlaying == playing)
+		{
+			if (GameIsPaused == 0)
+				GameIsPaused = 1;
+			else
+				GameIsPaused = 0;
+		}
+	}
+	
+	
+	public virtual void  Update ()
+	{
+		var playing = true;
+		if (Shoot.GameIsPlaying == playing)
+		{
+			if (GameIsPaused == 1 && HoveringOverPauseButton == 1)
+			{
+				Music.gameObject.SetActive(false);
+				Time.timeScale = 0f;
+				Paused.gameObject.SetActive(true);
+				resumeIcon.gameObject.SetActive(true);
+			}
+			if (GameIsPaused == 0 && HoveringOverPauseButton == 1)
+			{
+				Music.gameObject.SetActive(true);
+				Time.timeScale = 1f;
+				Paused.gameObject.SetActive(false);
+				resumeIcon.gameObject.SetActive(false);
+			}
+		}
+	}
+}

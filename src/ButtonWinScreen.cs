@@ -1,0 +1,32 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class ButtonWinScreen : MonoBehaviour
+{
+	public AudioClip myClip;
+	public object oldScale;
+
+	
+	public virtual void  OnMouseEnter ()
+	{
+		audio.PlayOneShot(myClip);
+		oldScale = transform.localScale;
+	        transform.localScale = transform.localScale + (transform.localScale * 0.3f);
+	}
+	
+	
+	public virtual void  OnMouseExit ()
+	{
+		transform.localScale = (Vector3) oldScale;
+	}
+
+	public virtual void  OnMouseDown ()
+	{
+        DontDestroy.CurrentLevel = 1;
+        Shoot.AmmoCounter = 25;
+        Shoot.Counter = 0;
+        PlayerPrefs.SetInt ("levelBonus", 1);
+        Application.LoadLevel ("AlienWin");
+    }
+}

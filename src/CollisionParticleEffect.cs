@@ -1,0 +1,8 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class CollisionParticleEffect : MonoBehaviour
+{
+	public GameObject effect;
+}

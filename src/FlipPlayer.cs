@@ -1,0 +1,12 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class FlipPlayer : MonoBehaviour
+{
+	
+	public virtual void  Start ()
+	{
+		
+	}
+}
