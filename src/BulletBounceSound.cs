@@ -9,6 +9,6 @@ public class BulletBounceSound : MonoBehaviour
 	public virtual void OnCollisionEnter (Collision collision) {
 	string bulletTag = "bullet";
 	if(collision.gameObject.tag == bulletTag)
-		audio.PlayOneShot (blips[Random.Range(0,1)]);
+		audio.PlayOneShot (blips[Random.Range(0,blips.Length)]);
 	}
 }

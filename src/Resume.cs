@@ -1,7 +1,7 @@
 /*
  * Pause button that works only while Shoot.GameIsPlaying is true. Hovering enlarges it by a fifth
- * and sets HoveringOverPauseButton, Selected toggles GameIsPaused, and Update applies that state
- * by switching the music, time scale and paused overlay.
+ * and sets ButtonPause.HoveringOverPauseButton, Selected toggles ButtonPause.GameIsPaused, and
+ * Update applies that state by switching the music, time scale and paused overlay.
  */
 using UnityEngine;
 
@@ -19,7 +19,7 @@ public class Resume : MonoBehaviour {
     public virtual void OnMouseEnter () {
         bool playing = true;
         if ( Shoot.GameIsPlaying == playing ) {
-            HoveringOverPauseButton = 1;
+            ButtonPause.HoveringOverPauseButton = 1;
             oldScale = transform.localScale;
             transform.localScale = transform.localScale + transform.localScale * 0.2f;
         }
@@ -28,7 +28,7 @@ public class Resume : MonoBehaviour {
     public virtual void OnMouseExit () {
         bool playing = true;
         if ( Shoot.GameIsPlaying == playing ) {
-            HoveringOverPauseButton = 0;
+            ButtonPause.HoveringOverPauseButton = 0;
             transform.localScale = ( UnityEngine.Vector3 ) oldScale;
         }
     }
@@ -37,8 +37,8 @@ public class Resume : MonoBehaviour {
         bool playing = true;
 
         if ( Shoot.GameIsPlaying == playing ) {
-            if ( GameIsPaused == 0 ) GameIsPaused = 1;
-            else GameIsPaused = 0;
+            if ( ButtonPause.GameIsPaused == 0 ) ButtonPause.GameIsPaused = 1;
+            else ButtonPause.GameIsPaused = 0;
         }
     }
 
@@ -48,7 +48,7 @@ public class Resume : MonoBehaviour {
         if ( Shoot.GameIsPlaying == playing ) {
             // The pause is applied only while the hover flag is 1, so a toggle takes effect only
             // on frames when the pointer is over the button.
-            if ( GameIsPaused == 1 && HoveringOverPauseButton == 1 ) {
+            if ( ButtonPause.GameIsPaused == 1 && ButtonPause.HoveringOverPauseButton == 1 ) {
                 Music.gameObject.SetActive ( false );
                 // A time scale of 0 freezes physics and scaled time, but Update keeps running, so
                 // the resume branch below can still act.
@@ -56,7 +56,7 @@ public class Resume : MonoBehaviour {
                 Paused.gameObject.SetActive ( true );
             }
 
-            if ( GameIsPaused == 0 && HoveringOverPauseButton == 1 ) {
+            if ( ButtonPause.GameIsPaused == 0 && ButtonPause.HoveringOverPauseButton == 1 ) {
                 Music.gameObject.SetActive ( true );
                 Time.timeScale = 1;
                 Paused.gameObject.SetActive ( false );

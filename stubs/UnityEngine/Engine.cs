@@ -129,6 +129,7 @@ namespace UnityEngine
         internal static void Resume(Coroutine c)
         {
             coroutines.Remove(c);
+            if (!c.owner || !c.owner.gameObject.activeInHierarchy) return;
             bool more;
             try { more = c.routine.MoveNext(); }
             catch (Exception e) { Console.Error.WriteLine(e); more = false; }
