@@ -32,14 +32,20 @@ public abstract class SceneTest
         return o;
     }
 
+    protected static GameObject Tagged(string name, string tag)
+    {
+        GameObject o = Make(name);
+        o.tag = tag;
+        return o;
+    }
+
     protected static T Add<T>(params Type[] more) where T : Component =>
         Make(typeof(T).Name, more).AddComponent<T>();
 
     /// <summary>An object a script clones, kept out of the way as a prefab is.</summary>
     protected static GameObject Prefab(string name, string tag = "Untagged")
     {
-        GameObject o = Make(name);
-        o.tag = tag;
+        GameObject o = Tagged(name, tag);
         o.transform.position = new Vector3(1000, 1000, 0);
         return o;
     }
