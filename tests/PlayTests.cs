@@ -180,7 +180,7 @@ public class PlayTests : SceneTest
         GameObject second = NewBall();
         Engine.Collide(second, mover.gameObject, new Vector3(0, 1, 0));
         Engine.Step();
-        Assert.Equal((true, RigidbodyConstraints.None, false, true, 1), (mover.rigidbody.useGravity, mover.rigidbody.constraints, (bool)ball, (bool)second, Shoot.LiveBulletCounter));
+        Assert.Equal((true, default(RigidbodyConstraints), false, true, 1), (mover.rigidbody.useGravity, mover.rigidbody.constraints, (bool)ball, (bool)second, Shoot.LiveBulletCounter));
 
         foreach (var (shrinking, from, to) in new[] { ((Component)Add<ScaleOnBulletCollision>(typeof(Rigidbody)), new Vector3(3, 2, 1), new Vector3(1.2f, 1.1f, 1)),
             (Add<ScaleOnBulletCollisionSticks>(typeof(Rigidbody)), new Vector3(8, 1, 1), new Vector3(0.8f, 0.37f, 1)) })

@@ -89,7 +89,7 @@ static class Program
         {
             Engine.PressButton("Fire1");
             Engine.Step();
-            GameObject shot = Physics.OverlapSphere(shooter.transform.position, 5f).Last(c => c.tag == "bullet").gameObject;
+            GameObject shot = Physics.OverlapSphere(shooter.transform.position, 5f).Last(c => c.gameObject.tag == "bullet").gameObject;
             Engine.Collide(shot, target, shot.rigidbody.velocity);
             Engine.Step();
             Console.WriteLine($"Fired at {target.name}: {balls.text}, bottles counted {Shoot.Counter}, " +

@@ -26,7 +26,7 @@ namespace UnityEngine
 
     public class Texture : Object { }
 
-    public enum TextureFormat { RGB24 = 3 }
+    public enum TextureFormat { RGB24 }
 
     public class Texture2D : Texture
     {

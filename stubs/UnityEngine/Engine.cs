@@ -36,7 +36,8 @@ namespace UnityEngine
                 if (!m.started) { m.started = true; starting.Add(m); }
             foreach (string message in new[] { "Awake", "Main", "Start" })
                 foreach (MonoBehaviour m in starting)
-                    if (m) m.Call(message, null);
+                    if (m && m.gameObject.activeInHierarchy) m.Call(message, null);
+                    else m.started = false; // hidden meanwhile: starts when shown
 
             Time.deltaTime = seconds * Time.timeScale;
             Time.now += Time.deltaTime;

@@ -21,7 +21,7 @@ namespace UnityEngine
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 
-        public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
+        internal static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Clamp01(t);
         public static Vector3 Reflect(Vector3 direction, Vector3 normal) => direction - 2f * Dot(normal, direction) * normal;
 
@@ -32,14 +32,13 @@ namespace UnityEngine
     {
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
-        public override string ToString() => $"({x:0.##}, {y:0.##})";
     }
 
     public struct Quaternion
     {
         public float x, y, z, w;
 
-        public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+        internal Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
         public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
@@ -90,7 +89,7 @@ namespace UnityEngine
         public const float Rad2Deg = (float)(180.0 / Math.PI);
         public static float Sin(float f) => (float)Math.Sin(f);
         public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
-        public static float Clamp01(float f) => f < 0 ? 0 : f > 1 ? 1 : f;
+        internal static float Clamp01(float f) => f < 0 ? 0 : f > 1 ? 1 : f;
 
         /// <summary>Goes from 0 up to length and back down as t grows.</summary>
         public static float PingPong(float t, float length)

@@ -6,10 +6,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force = 0, Impulse = 1 }
+    public enum ForceMode { Impulse }
 
     [Flags]
-    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezeRotationZ = 64 }
+    public enum RigidbodyConstraints { FreezePositionX = 2, FreezePositionY = 4, FreezeRotationZ = 64 }
 
     public class Rigidbody : Component
     {
