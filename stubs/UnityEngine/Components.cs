@@ -8,7 +8,7 @@ namespace UnityEngine
     {
         Material shared;
         public bool enabled = true;
-        public Material material { get => shared ??= new Material(); set => shared = value; }
+        public Material material => shared ??= new Material();
     }
 
     public class Material : Object

@@ -41,7 +41,7 @@ namespace UnityEngine
         public static float timeScale = 1f;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Stationary, Ended }
 
     public class Touch
     {
