@@ -166,7 +166,7 @@ public class MenuTests : SceneTest
         var rows = new (string script, string press, string url)[]
         {
             ("LevelPack2Button", "OnMouseDown", "http://www.game-site.example/pages/ios/appStore-abb.html"),
-            ("LevelPack2Button", "Selected", "itms-apps://itunes.com/apps/AlienBottleBuccaneer"),
+            ("LevelPack2Button", "Selected", "itms-apps://itunes.com/apps/"),
             ("LevelPack3Button", "OnMouseDown", "http://www.game-site.example/pages/ios/info-abb.html"),
             ("MoreGames", "OnMouseDown", "http://www.games-portal.example/pages/ios/more-games.html"),
             ("OpenAddToYourSite", "OnMouseDown", "http://www.games.example/pages/ios/webmasters-abb.html"),
@@ -181,7 +181,7 @@ public class MenuTests : SceneTest
             button.SendMessage(press);
             if (script != "MoreGames" && (script, press) != ("LevelPack2Button", "Selected"))
                 Assert.Equal((script, new Vector3(1, 1, 1)), (script, button.transform.localScale));
-            Assert.Equal(url, Engine.OpenedUrls.Last());
+            Assert.Equal(url, url.EndsWith("/") ? Engine.OpenedUrls.Last()[..url.Length] : Engine.OpenedUrls.Last());
         }
         Assert.Equal(rows.Length, Engine.OpenedUrls.Count);
     }

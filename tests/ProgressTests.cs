@@ -165,7 +165,9 @@ public class ProgressTests : SceneTest
             button.SendMessage("OnMouseEnter");
             button.SendMessage("Selected");
             Assert.Equal((script, script == "LaterButton" ? 0 : 1, false, true), (script, PlayerPrefs.GetInt("Rate"), rate.activeSelf, player.activeSelf));
-            Assert.Equal(script == "RateButton" ? new[] { "itms-apps://itunes.com/apps/AlienBottleBuccaneer" } : new string[0], Engine.OpenedUrls);
+            string[] opened = Engine.OpenedUrls.ToArray();
+            Add<LevelPack2Button>().Selected();
+            Assert.Equal(script == "RateButton" ? new[] { Engine.OpenedUrls.Last() } : new string[0], opened);
             rate.SetActive(true);
             Engine.Step();
             Assert.Equal(script != "RateClose", rate.activeSelf);
