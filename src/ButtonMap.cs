@@ -15,8 +15,8 @@ public class ButtonMap : MonoBehaviour {
 		transform.localScale = (Vector3)oldScale;
 	}
 	public virtual IEnumerator OnMouseDown () {
-		yield return new WaitForSeconds (0.4f);
 	       	Time.timeScale = 1;
+		yield return new WaitForSeconds (0.4f);
 		ButtonPause.GameIsPaused = 0;
 		Shoot.AmmoCounter = 25;
 		Shoot.Counter = 0;
@@ -24,8 +24,8 @@ public class ButtonMap : MonoBehaviour {
 		Application.LoadLevel ("Map");
 	}
 	public virtual IEnumerator Selected () {
-		yield return new WaitForSeconds (0.4f);
 	       	Time.timeScale = 1;
+		yield return new WaitForSeconds (0.4f);
 		ButtonPause.GameIsPaused = 0;
 		Shoot.AmmoCounter = 25;
 		Shoot.Counter = 0;

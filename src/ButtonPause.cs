@@ -23,10 +23,10 @@ public class ButtonPause : MonoBehaviour
 	public virtual void  OnMouseEnter ()
 	{
 		var playing = true;
+		oldScale = transform.localScale;
 		if (Shoot.GameIsPlaying == playing)
 		{
 			HoveringOverPauseButton = 1;
-			oldScale = transform.localScale;
 		    transform.localScale = transform.localScale + (transform.localScale * 0.1f);
 		}
 	}

@@ -8,6 +8,7 @@ public class FlipPlayerTest : MonoBehaviour
 	public Vector3 object_pos;
 	public Vector3 mouse_pos;
 	public float angle;
+	public bool flipped;
 
 	public virtual void  Update ()
 	{
@@ -18,7 +19,10 @@ public class FlipPlayerTest : MonoBehaviour
 		 mouse_pos.y = mouse_pos.y - object_pos.y;
 		 angle = Mathf.Atan2(mouse_pos.y,mouse_pos.x)*Mathf.Rad2Deg;  
 		 Debug.Log(angle);
-		if (!(angle <= 85))
+		if (!(angle <= 85) && !flipped)
+		{
 			transform.Rotate(new Vector3(0, 180, 0));
+			flipped = true;
+		}
 	}
 }

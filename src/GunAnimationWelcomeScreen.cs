@@ -40,11 +40,10 @@ public class GunAnimationWelcomeScreen : MonoBehaviour {
                     AudioSource.PlayClipAtPoint ( GunShotEmpty, transform.position );
                 }
 
-                if ( Input.GetTouch ( i ).phase == TouchPhase.Stationary ) {
-                    Weapon.animation.Play ( "WeaponFireAnimation" );
-                }
+            }
 
-
+            if ( Input.GetTouch ( i ).phase == TouchPhase.Stationary ) {
+                Weapon.animation.Play ( "WeaponFireAnimation" );
             }
 
         }

@@ -40,15 +40,14 @@ public class NukeBox : MonoBehaviour {
     /// </summary>
     public virtual IEnumerator OnCollisionEnter ( Collision collision  ) {
         if ( collision.gameObject.tag == "bullet" && !amIdone ) {
-
+            // amIdone is set on the first hit, so bullet hits during the wait and after are ignored.
+            amIdone = true;
             AudioSource.PlayClipAtPoint ( sound, transform.position );
             renderer.material.mainTexture = newTexture;
 
 
             yield return new WaitForSeconds ( 2 );
             rigidbody.AddForce ( transform.up * kaboomJumpForce, ForceMode.Impulse );
-            // amIdone is set only here, so bullet hits after the jump are ignored.
-            amIdone = true;
 
 
             yield return new WaitForSeconds ( kaboomAirTime );

@@ -18,9 +18,9 @@ public class Resume : MonoBehaviour {
 
     public virtual void OnMouseEnter () {
         bool playing = true;
+        oldScale = transform.localScale;
         if ( Shoot.GameIsPlaying == playing ) {
             ButtonPause.HoveringOverPauseButton = 1;
-            oldScale = transform.localScale;
             transform.localScale = transform.localScale + transform.localScale * 0.2f;
         }
     }

@@ -21,7 +21,7 @@ public class RotateWeapon : MonoBehaviour
 
 			transform.rotation = Quaternion.Euler(new Vector3(0, 0, angle));
 			
-			if (mouse_pos.x - transform.position.x >= 0){ //flip square for left and right side reflection
+			if (mouse_pos.x >= 0){ //flip square for left and right side reflection
 				TextureFlipObject.GetComponent<Renderer>().material.mainTextureScale = new Vector3(1f, 1f, 1);
 			} else {
 				TextureFlipObject.GetComponent<Renderer>().material.mainTextureScale = new Vector3(1f, -1f, 1);

@@ -177,14 +177,14 @@ public class Shoot : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Ammo and GameIsPlaying are re-checked after the 5-second wait. A clear shown meanwhile, or
-	/// ammo refilled, cancels the failure.
+	/// Ammo, the counter and GameIsPlaying are re-checked after the 5-second wait. A clear counted
+	/// meanwhile, or ammo refilled, cancels the failure.
 	/// </summary>
 	public virtual IEnumerator FailedScreen()
 	{
 		bool playing = true;
 		yield return new WaitForSeconds(5f);
-		if (AmmoCounter == 0 && GameIsPlaying == playing)
+		if (AmmoCounter == 0 && Counter < 5 && GameIsPlaying == playing)
 		{
 			Music.gameObject.SetActive(false);
 			Failed.gameObject.SetActive(true);

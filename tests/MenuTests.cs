@@ -8,7 +8,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void MenuButtonsLoadTheirScreenAndResetWhatTheyReset()
     {
-        // Before each press: level 7, ammo 3, counter 4, 2 live balls, paused at half time.
+        // Before each press: level 7, ammo 3, counter 4, 2 live balls, paused at half time (ButtonMap: time stopped, as the pause leaves it).
         var rows = new (string script, string message, string level, int current, int ammo, int counter, int live, int paused, float scale)[]
         {
             ("Back2MainMenu", "OnMouseDown", "AlienMenu", 1, 25, 0, 2, 1, 0.5f),
@@ -32,14 +32,15 @@ public class MenuTests : SceneTest
         foreach (var row in rows)
         {
             Engine.Reset();
-            (DontDestroy.CurrentLevel, Shoot.AmmoCounter, Shoot.Counter, Shoot.LiveBulletCounter, ButtonPause.GameIsPaused, Time.timeScale) = (7, 3, 4, 2, 1, 0.5f);
+            (DontDestroy.CurrentLevel, Shoot.AmmoCounter, Shoot.Counter, Shoot.LiveBulletCounter, ButtonPause.GameIsPaused, Time.timeScale) =
+                (7, 3, 4, 2, 1, row.script == "ButtonMap" ? 0f : 0.5f);
             GameObject button = Make(row.script, typeof(AudioSource), Script(row.script));
             button.SendMessage(row.message);
             if (row.script == "ButtonMap")
             {
-                Run(0.7f); // 0.35 s at half time
+                Run(0.35f);
                 Assert.Null(Application.loadedLevelName);
-                Run(0.2f);
+                Run(0.1f);
             }
             Assert.Equal((row.script, row.level), (row.script, Application.loadedLevelName));
             Assert.Equal(row, (row.script, row.message, row.level, DontDestroy.CurrentLevel, Shoot.AmmoCounter, Shoot.Counter,

@@ -83,7 +83,7 @@ public class PlayTests : SceneTest
         Assert.Equal((true, false, false, false), (shoot.Cleared.activeSelf, shoot.Failed.activeSelf, shoot.Music.activeSelf, Shoot.GameIsPlaying));
 
         // Out of balls with 4 counted: failed 5 s later, unless balls came back or the level was cleared meanwhile.
-        foreach (string meanwhile in new[] { "nothing", "refill", "clear" })
+        foreach (string meanwhile in new[] { "nothing", "refill", "clear", "late clear" })
         {
             Engine.Reset();
             shoot = Shooter();
@@ -91,10 +91,14 @@ public class PlayTests : SceneTest
             Run(1f);
             if (meanwhile == "refill") Shoot.AmmoCounter = 3;
             if (meanwhile == "clear") Shoot.Counter = 5;
-            Run(3.9f);
+            Run(3f);
+            if (meanwhile == "late clear") Shoot.Counter = 5;
+            Run(0.9f);
             Assert.False(shoot.Failed.activeSelf);
-            Run(2f);
-            Assert.Equal((meanwhile, meanwhile == "nothing", meanwhile == "clear", meanwhile == "refill"),
+            Run(0.6f);
+            Assert.Equal((meanwhile, meanwhile == "nothing"), (meanwhile, shoot.Failed.activeSelf));
+            Run(1.4f);
+            Assert.Equal((meanwhile, meanwhile == "nothing", meanwhile.EndsWith("clear"), meanwhile == "refill"),
                 (meanwhile, shoot.Failed.activeSelf, shoot.Cleared.activeSelf, Shoot.GameIsPlaying));
         }
     }
@@ -247,12 +251,16 @@ public class PlayTests : SceneTest
         Assert.Null(box.renderer.material.mainTexture);
         Engine.Collide(Tagged("Ball", "bullet"), box.gameObject, new Vector3(0, 1, 0));
         Assert.Same(box.newTexture, box.renderer.material.mainTexture);
-        Run(1.9f);
+        Run(0.5f);
+        Engine.Collide(Tagged("Ball", "bullet"), box.gameObject, new Vector3(0, 1, 0));
+        Run(1.4f);
         AssertNear(new Vector3(0, 0, 0), box.rigidbody.velocity);
         Run(0.2f);
         AssertNear(new Vector3(0, 1800, 0), box.rigidbody.velocity);
+        Run(0.8f);
         Assert.True(box);
-        Run(1f);
+        AssertNear(new Vector3(0, 1800, 0), box.rigidbody.velocity);
+        Run(0.2f);
         Assert.False(box);
         AssertNear(new Vector3(0, 6, 0), bystander.rigidbody.velocity);
     }

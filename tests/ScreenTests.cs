@@ -139,6 +139,8 @@ public class ScreenTests : SceneTest
         Input.mousePosition = new Vector3(480, 420, 0);
         Engine.Step();
         AssertNear(new Vector3(0, 0, -1), player.transform.forward);
+        Engine.Step();
+        AssertNear(new Vector3(0, 0, -1), player.transform.forward);
     }
 
     [Fact]
