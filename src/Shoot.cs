@@ -75,7 +75,6 @@ public class Shoot : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool fp = true;
 		// Keeps the fail screen hidden for as long as the clear screen is shown.
 		if (Cleared.gameObject.activeInHierarchy)
 		{
@@ -99,42 +98,39 @@ public class Shoot : MonoBehaviour
 			// Even with ammo, a shot fires only while fewer than 5 are counted, the game is
 			// playing, and the pause button is neither hovered nor active. Ammo drops only inside
 			// this branch.
-			if (Counter < 5 && GameIsPlaying == fp && ButtonPause.HoveringOverPauseButton == 0 && ButtonPause.GameIsPaused == 0)
+			if (Counter < 5 && GameIsPlaying && ButtonPause.HoveringOverPauseButton == 0 && ButtonPause.GameIsPaused == 0)
 			{
 				AudioSource.PlayClipAtPoint(handGunShot, transform.position);
 				// Swaps the visible gun model for gunDummy. Nothing here swaps it back.
 				gun.renderer.enabled = false;
 				gunDummy.renderer.enabled = true;
 				// Moves the shooter itself to z -10 so the ball spawns at that depth.
-				int num = -10;
-				Vector3 vector = transform.position;
-				float z = (vector.z = num);
-				Vector3 vector2 = (transform.position = vector);
+				Vector3 position = transform.position;
+				position.z = -10;
+				transform.position = position;
 				LiveBulletCounter++;
-				Rigidbody rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation);
+				Rigidbody ball = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
 				// The local vector (35, 35, 0) is turned into world space, giving about 49.5
 				// units/s along the local up-right diagonal.
-				rigidbody.velocity = transform.TransformDirection(new Vector3(speed, speed, 0f));
+				ball.velocity = transform.TransformDirection(new Vector3(speed, speed, 0f));
 				// Stops the new ball from colliding with the collider on this object's root.
-				Physics.IgnoreCollision(rigidbody.collider, transform.root.collider);
+				Physics.IgnoreCollision(ball.collider, transform.root.collider);
 				// Moves the shooter to z -14 for the firing effect. It stays at that depth until
 				// the next shot.
-				int num2 = -14;
-				Vector3 vector3 = transform.position;
-				z = (vector3.z = num2);
-				Vector3 vector4 = (transform.position = vector3);
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(WeaponFiring, transform.position, transform.rotation);
-				UnityEngine.Object.Destroy(gameObject, 0.1f);
+				position = transform.position;
+				position.z = -14;
+				transform.position = position;
+				GameObject weaponFiring = (GameObject)Instantiate(WeaponFiring, transform.position, transform.rotation);
+				Destroy(weaponFiring, 0.1f);
 				AmmoCounter--;
 			}
 		}
 		// With camControl 1, followTarget's x copies this object's x.
 		if (camControl == 1f)
 		{
-			float x = transform.position.x;
-			Vector3 vector5 = followTarget.transform.position;
-			float x2 = (vector5.x = x);
-			Vector3 vector6 = (followTarget.transform.position = vector5);
+			Vector3 targetPosition = followTarget.transform.position;
+			targetPosition.x = transform.position.x;
+			followTarget.transform.position = targetPosition;
 		}
 		// With camControl 0, followTarget jumps to this x + 8 when the player is left of it, and
 		// to this x − 8 when the player is right of it. Example: this x is 0, player x is −3 and
@@ -142,19 +138,17 @@ public class Shoot : MonoBehaviour
 		// Any other camControl value moves nothing.
 		if (camControl == 0f)
 		{
-			if (!(player.transform.position.x >= followTarget.transform.position.x))
+			if (player.transform.position.x < followTarget.transform.position.x)
 			{
-				float x3 = transform.position.x + 8f;
-				Vector3 vector7 = followTarget.transform.position;
-				float x4 = (vector7.x = x3);
-				Vector3 vector8 = (followTarget.transform.position = vector7);
+				Vector3 targetPosition = followTarget.transform.position;
+				targetPosition.x = transform.position.x + 8f;
+				followTarget.transform.position = targetPosition;
 			}
-			if (!(player.transform.position.x <= followTarget.transform.position.x))
+			if (player.transform.position.x > followTarget.transform.position.x)
 			{
-				float x5 = transform.position.x - 8f;
-				Vector3 vector9 = followTarget.transform.position;
-				float x6 = (vector9.x = x5);
-				Vector3 vector10 = (followTarget.transform.position = vector9);
+				Vector3 targetPosition = followTarget.transform.position;
+				targetPosition.x = transform.position.x - 8f;
+				followTarget.transform.position = targetPosition;
 			}
 		}
 	}
@@ -165,8 +159,7 @@ public class Shoot : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator ClearedScreen()
 	{
-		bool playing = true;
-		if (GameIsPlaying == playing)
+		if (GameIsPlaying)
 		{
 			Failed.gameObject.SetActive(false);
 			yield return new WaitForSeconds(2f);
@@ -182,9 +175,8 @@ public class Shoot : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator FailedScreen()
 	{
-		bool playing = true;
 		yield return new WaitForSeconds(5f);
-		if (AmmoCounter == 0 && Counter < 5 && GameIsPlaying == playing)
+		if (AmmoCounter == 0 && Counter < 5 && GameIsPlaying)
 		{
 			Music.gameObject.SetActive(false);
 			Failed.gameObject.SetActive(true);
