@@ -7,8 +7,7 @@ public class BulletBounceSound : MonoBehaviour
 	public AudioClip[] blips;
 	
 	public virtual void OnCollisionEnter (Collision collision) {
-	string bulletTag = "bullet";
-	if(collision.gameObject.tag == bulletTag)
+	if(collision.gameObject.tag == "bullet")
 		audio.PlayOneShot (blips[Random.Range(0,blips.Length)]);
 	}
 }

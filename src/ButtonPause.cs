@@ -22,9 +22,8 @@ public class ButtonPause : MonoBehaviour
 	
 	public virtual void  OnMouseEnter ()
 	{
-		var playing = true;
 		oldScale = transform.localScale;
-		if (Shoot.GameIsPlaying == playing)
+		if (Shoot.GameIsPlaying)
 		{
 			HoveringOverPauseButton = 1;
 		    transform.localScale = transform.localScale + (transform.localScale * 0.1f);
@@ -34,8 +33,7 @@ public class ButtonPause : MonoBehaviour
 	
 	public virtual void  OnMouseExit ()
 	{
-		var playing = true;
-		if (Shoot.GameIsPlaying == playing)
+		if (Shoot.GameIsPlaying)
 		{
 			HoveringOverPauseButton = 0;
 			transform.localScale = (Vector3) oldScale;
@@ -45,8 +43,7 @@ public class ButtonPause : MonoBehaviour
 	
 	public virtual void  OnMouseDown ()
 	{
-		var playing = true;
-		if (Shoot.GameIsPlaying == playing)
+		if (Shoot.GameIsPlaying)
 		{
 			if (GameIsPaused == 0)
 				GameIsPaused = 1;
@@ -58,8 +55,7 @@ public class ButtonPause : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		var playing = true;
-		if (Shoot.GameIsPlaying == playing)
+		if (Shoot.GameIsPlaying)
 		{
 			if (GameIsPaused == 1 && HoveringOverPauseButton == 1)
 			{

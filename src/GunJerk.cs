@@ -13,8 +13,7 @@ public class GunJerk : MonoBehaviour {
 
 
     public virtual void Update () {
-        bool visible = true;
-        if ( gunDummy.renderer.enabled == visible ) {
+        if ( gunDummy.renderer.enabled ) {
             // A new coroutine starts on each frame the dummy is still visible, until the first one
             // hides it.
             StartCoroutine ( JerkMe () );

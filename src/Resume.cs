@@ -17,35 +17,29 @@ public class Resume : MonoBehaviour {
     public GameObject Paused;
 
     public virtual void OnMouseEnter () {
-        bool playing = true;
         oldScale = transform.localScale;
-        if ( Shoot.GameIsPlaying == playing ) {
+        if ( Shoot.GameIsPlaying ) {
             ButtonPause.HoveringOverPauseButton = 1;
             transform.localScale = transform.localScale + transform.localScale * 0.2f;
         }
     }
 
     public virtual void OnMouseExit () {
-        bool playing = true;
-        if ( Shoot.GameIsPlaying == playing ) {
+        if ( Shoot.GameIsPlaying ) {
             ButtonPause.HoveringOverPauseButton = 0;
             transform.localScale = ( UnityEngine.Vector3 ) oldScale;
         }
     }
 
     public virtual void Selected () {
-        bool playing = true;
-
-        if ( Shoot.GameIsPlaying == playing ) {
+        if ( Shoot.GameIsPlaying ) {
             if ( ButtonPause.GameIsPaused == 0 ) ButtonPause.GameIsPaused = 1;
             else ButtonPause.GameIsPaused = 0;
         }
     }
 
     public virtual void Update () {
-        bool playing = true;
-
-        if ( Shoot.GameIsPlaying == playing ) {
+        if ( Shoot.GameIsPlaying ) {
             // The pause is applied only while the hover flag is 1, so a toggle takes effect only
             // on frames when the pointer is over the button.
             if ( ButtonPause.GameIsPaused == 1 && ButtonPause.HoveringOverPauseButton == 1 ) {
