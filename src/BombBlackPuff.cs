@@ -20,7 +20,6 @@ public virtual void OnCollisionEnter (Collision collision)
  		if (collision.gameObject.tag=="bullet" || collision.gameObject.tag=="spiky" || collision.relativeVelocity.magnitude > 15) {
 			AudioSource.PlayClipAtPoint(sound, this.transform.position);
 			
-			int _Z = -12;
 			// Only bullets are consumed and taken off the live count; spiky hits and fast impacts
 			// leave the other object in place.
 			if (collision.gameObject.tag=="bullet") {
@@ -35,15 +34,14 @@ public virtual void OnCollisionEnter (Collision collision)
 			sparkle = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
 			
 			_position = this.transform.position;
-			_position.z = _Z;
+			_position.z = -12;
 			this.transform.position = _position;
 			
 			Destroy(sparkle, 2);
 			
 			// The blast object and the centre of the force both use z -10.
-			int _Z2 = -10;
  			_position = this.transform.position;
-			_position.z = _Z2;
+			_position.z = -10;
 			this.transform.position = _position;
 			
         	GameObject boom;

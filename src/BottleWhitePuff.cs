@@ -27,10 +27,9 @@ public class BottleWhitePuff : MonoBehaviour
 			Destroy(this.gameObject); 
 			AudioSource.PlayClipAtPoint(sound, this.transform.position);
 			
-			int _Z = -12;
  			Vector3 _position;
 			_position = this.transform.position;
-			_position.z = _Z;
+			_position.z = -12;
 			this.transform.position = _position;
         	GameObject sparkle;
 			sparkle = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
@@ -48,15 +47,14 @@ public class BottleWhitePuff : MonoBehaviour
 			Destroy(this.gameObject); 
 			AudioSource.PlayClipAtPoint(sound, this.transform.position);
 			
-			int _Z2 = -12;
- 			Vector3 _position2;
-			_position2 = this.transform.position;
-			_position2.z = _Z2;
-			this.transform.position = _position2;
-        	GameObject sparkle2;
-			sparkle2 = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
+ 			Vector3 _position;
+			_position = this.transform.position;
+			_position.z = -12;
+			this.transform.position = _position;
+        	GameObject sparkle;
+			sparkle = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
 			
-			Destroy(sparkle2, .5f);
+			Destroy(sparkle, .5f);
 		}
 		
 		// A slow spiky contact also breaks the bottle.
@@ -66,15 +64,14 @@ public class BottleWhitePuff : MonoBehaviour
 			Destroy(this.gameObject); 
 			AudioSource.PlayClipAtPoint(sound, this.transform.position);
 			
-			int _Z3 = -12;
- 			Vector3 _position3;
-			_position3 = this.transform.position;
-			_position3.z = _Z3;
-			this.transform.position = _position3;
-        	GameObject sparkle3;
-			sparkle3 = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
+ 			Vector3 _position;
+			_position = this.transform.position;
+			_position.z = -12;
+			this.transform.position = _position;
+        	GameObject sparkle;
+			sparkle = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
 			
-			Destroy(sparkle3, .5f);
+			Destroy(sparkle, .5f);
 		}
 	}
 }

@@ -20,10 +20,9 @@ public class Gem02Pickup : MonoBehaviour
 			Destroy(this.gameObject);
 			AudioSource.PlayClipAtPoint(sound, this.transform.position);
 			
-			int _Z = -12;
  			Vector3 _position;
 			_position = this.transform.position;
-			_position.z = _Z;
+			_position.z = -12;
 			this.transform.position = _position;
         	GameObject sparkle;
 			sparkle = GameObject.Instantiate(whitePuff, this.transform.position, this.transform.rotation) as GameObject;
