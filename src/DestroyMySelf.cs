@@ -13,10 +13,8 @@ public class DestroyMySelf : MonoBehaviour
 	
 	public DestroyMySelf ()
 	{
-		float startMaxSpeed = 35.0f;
-		float startAccel = 5.0f;
-		maxSpeed = (int) startMaxSpeed;
-		accel = (int) startAccel;
+		maxSpeed = 35;
+		accel = 5;
 	}
 	
 	

@@ -5,9 +5,8 @@ public class ScreenWidthAdjuster : MonoBehaviour {
 	void Start () {
 
 	if (Screen.width == 1136){
-	float x = transform.position.x - 3;
 			Vector3 _position = transform.position;
-			_position.x = x;
+			_position.x -= 3;
 			transform.position = _position;
 			}
 	 
