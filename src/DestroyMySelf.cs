@@ -20,7 +20,7 @@ public class DestroyMySelf : MonoBehaviour
 	
 	public virtual void  FixedUpdate ()
 	{
-		if (!(rigidbody.velocity.magnitude > maxSpeed))
+		if (rigidbody.velocity.magnitude <= maxSpeed)
 		rigidbody.AddRelativeForce(Vector3.forward * accel);
 	}
 	
@@ -28,20 +28,20 @@ public class DestroyMySelf : MonoBehaviour
 	public virtual void  Update ()
 	{
 		respawnTimer += Time.deltaTime;
-		if (!(respawnTimer <= 3.99f) && !puff)
+		if (respawnTimer > 3.99f && !puff)
 		{
 			Wait ();
 			respawnTimer = 0;
 			puff = true;
 		}
-		if (!(respawnTimer <= 0.05f) && !puff && Shoot.LiveBulletCounter > 3)
+		if (respawnTimer > 0.05f && !puff && Shoot.LiveBulletCounter > 3)
 		{
 			ShortWait ();
 			Destroy (gameObject);
 			respawnTimer = 0;
 			puff = true;
 		}
-		if (!(respawnTimer <= 2))
+		if (respawnTimer > 2)
 		gameObject.rigidbody.useGravity = true;
 		Destroy (gameObject, 4.0f);
 	}

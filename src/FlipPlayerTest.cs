@@ -19,7 +19,7 @@ public class FlipPlayerTest : MonoBehaviour
 		 mouse_pos.y = mouse_pos.y - object_pos.y;
 		 angle = Mathf.Atan2(mouse_pos.y,mouse_pos.x)*Mathf.Rad2Deg;  
 		 Debug.Log(angle);
-		if (!(angle <= 85) && !flipped)
+		if (angle > 85 && !flipped)
 		{
 			transform.Rotate(new Vector3(0, 180, 0));
 			flipped = true;

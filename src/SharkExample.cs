@@ -14,7 +14,7 @@ public class SharkExample : MonoBehaviour {
     }
 
     public virtual void Update () {
-        if ( !( transform.position.x <= 30 ) ) {
+        if ( transform.position.x > 30 ) {
             transform.Rotate ( new Vector3 ( 0, 180, 0 ) );
             // After the 180-degree turn, local minus X is the new swim direction, so this moves it
             // 10 units back inside. The Y term sets the height to -4, -3 or -2, because the
@@ -23,7 +23,7 @@ public class SharkExample : MonoBehaviour {
             speed = Random.Range ( 6f, 10f );
         }
 
-        if ( !( transform.position.x >= -30 ) ) {
+        if ( transform.position.x < -30 ) {
             transform.Rotate ( new Vector3 ( 0, 180, 0 ) );
             transform.Translate ( new Vector3 ( -10, -transform.position.y + Random.Range ( -4, -1 ), 0 ) );
             speed = Random.Range ( 6f, 10f );
