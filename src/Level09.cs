@@ -15,7 +15,7 @@ public class Level09 : MonoBehaviour {
 			Level09Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level09Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level09Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level09Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level09Unlocked, 0) ) {
 				Level09Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level10 : MonoBehaviour {
 			Level10Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level10Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level10Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level10Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level10Unlocked, 0) ) {
 				Level10Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level11 : MonoBehaviour {
 			Level11Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level11Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level11Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level11Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level11Unlocked, 0) ) {
 				Level11Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level12 : MonoBehaviour {
 			Level12Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level12Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level12Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level12Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level12Unlocked, 0) ) {
 				Level12Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level13 : MonoBehaviour {
 			Level13Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level13Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level13Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level13Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level13Unlocked, 0) ) {
 				Level13Lock.gameObject.SetActive(true);
 			}
 		}

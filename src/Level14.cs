@@ -15,7 +15,7 @@ public class Level14 : MonoBehaviour {
 			Level14Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level14Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level14Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level14Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level14Unlocked, 0) ) {
 				Level14Lock.gameObject.SetActive(true);
 			}
 		}

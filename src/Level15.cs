@@ -15,7 +15,7 @@ public class Level15 : MonoBehaviour {
 			Level15Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level15Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level15Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level15Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level15Unlocked, 0) ) {
 				Level15Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level16 : MonoBehaviour {
 			Level16Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level16Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level16Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level16Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level16Unlocked, 0) ) {
 				Level16Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level17 : MonoBehaviour {
 			Level17Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level17Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level17Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level17Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level17Unlocked, 0) ) {
 				Level17Lock.gameObject.SetActive(true);
 			}
 		}

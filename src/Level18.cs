@@ -15,7 +15,7 @@ public class Level18 : MonoBehaviour {
 			Level18Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level18Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level18Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level18Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level18Unlocked, 0) ) {
 				Level18Lock.gameObject.SetActive(true);
 			}
 		}

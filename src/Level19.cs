@@ -15,7 +15,7 @@ public class Level19 : MonoBehaviour {
 			Level19Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level19Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level19Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level19Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level19Unlocked, 0) ) {
 				Level19Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level20 : MonoBehaviour {
 			Level20Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level20Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level20Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level20Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level20Unlocked, 0) ) {
 				Level20Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level21 : MonoBehaviour {
 			Level21Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level21Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level21Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level21Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level21Unlocked, 0) ) {
 				Level21Lock.gameObject.SetActive(true);
 			}
 		}

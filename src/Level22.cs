@@ -15,7 +15,7 @@ public class Level22 : MonoBehaviour {
 			Level22Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level22Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level22Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level22Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level22Unlocked, 0) ) {
 				Level22Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level23 : MonoBehaviour {
 			Level23Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level23Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level23Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level23Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level23Unlocked, 0) ) {
 				Level23Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level24 : MonoBehaviour {
 			Level24Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level24Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level24Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level24Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level24Unlocked, 0) ) {
 				Level24Lock.gameObject.SetActive(true);
 			}
 		}

@@ -15,7 +15,7 @@ public class Level25 : MonoBehaviour {
 			Level25Lock.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level25Unlocked, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level25Unlocked, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level25Unlocked, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(level25Unlocked, 0) ) {
 				Level25Lock.gameObject.SetActive(true);
 			}
 		}

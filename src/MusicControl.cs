@@ -11,7 +11,7 @@ public class MusicControl : MonoBehaviour {
 			musicBeat.gameObject.SetActive(false);
 		}
 		else {
-			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(music, (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(music, 0) ) {
+			if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator(music, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(music, 0) ) {
 				musicBeat.gameObject.SetActive(true);
 			}
 		}
