@@ -33,13 +33,12 @@ public virtual void  Calculate (){
 		{
 			if(gray)
 			{
-				float B = 0;
+				float red = 0;
 				// Each sine divided by 5 plus 0.5 stays between 0.3 and 0.7, and Time.time makes
 				// the pattern drift.
-				float R = Mathf.Sin(i*0.5f + Time.time + Mathf.Sin(j*0.23f)*.8f)/5+0.5f;
-				float G = Mathf.Sin(i*0.3f + Time.time + Mathf.Sin(i*0.43f)*.4f)/5+0.5f;
-				// Red is always 0, green takes R and blue takes G.
-				texture.SetPixel(i,j, new Color(B, R, G, 1));
+				float green = Mathf.Sin(i*0.5f + Time.time + Mathf.Sin(j*0.23f)*.8f)/5+0.5f;
+				float blue = Mathf.Sin(i*0.3f + Time.time + Mathf.Sin(i*0.43f)*.4f)/5+0.5f;
+				texture.SetPixel(i,j, new Color(red, green, blue, 1));
 			}
 			else
 			{
